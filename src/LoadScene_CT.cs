@@ -1,0 +1,42 @@
+/*
+ * Positions the next-level button when the table-cleaning timer runs out, and opens FridgeScene
+ * when it is clicked.
+ */
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class LoadScene_CT : MonoBehaviour {
+	public GameObject reset1;
+	private Vector3 originalPosreset;
+	private Vector3 pos; 
+	
+	// Use this for initialization
+	void Start () {
+		originalPosreset = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y,gameObject.transform.position.z);
+	}
+	// Update is called once per frame
+	void Update () {
+		if ( Timer_CleaningTable.timerBar1.fillAmount == 0f || Timer_CleaningTable.timeLeft == 0f) {
+			// resetCount 1 puts this object at (106, -92.00006) and 0 puts it at (106, -531).
+			// Other values leave it in place. z is carried over from its own world position.
+			switch (Reset_CleaningTable.resetCount) {
+			case 1:
+				pos = gameObject.transform.position;
+				pos.x = 106f;
+				pos.y = -92.00006f;
+				transform.localPosition = pos;
+				break;
+			case 0:
+				pos = gameObject.transform.position;
+				pos.x = 106f;
+				pos.y = -531f;
+				transform.localPosition = pos;
+				break;
+			} 
+		}
+	}
+	
+	public void ChangeToScene (string sceneToChangeTo){
+		SceneManager.LoadScene ("FridgeScene");
+}
+}

@@ -1,0 +1,44 @@
+/*
+ * Shows the main-menu button at the end of the Timer7 grocery-sorting round, and returns to SELECT
+ * AREA when it is clicked.
+ */
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class MainMenu_SortingGroceries : MonoBehaviour {
+	public GameObject mainmenu;
+	private Vector3 originalPosreset;
+	private Vector3 pos; 
+	
+	// Use this for initialization
+	void Start () {
+		originalPosreset = new Vector3(mainmenu.transform.position.x, mainmenu.gameObject.transform.position.y, mainmenu.gameObject.transform.position.z);
+	}
+	// Update is called once per frame
+	void Update () {
+		if ( Timer7.timerBar1.fillAmount == 0f || Timer7.timeLeft == 0f) {
+			// This moves the assigned mainmenu object. resetCount 1 places it at (-3.999987,
+			// -92.00003) and 0 at (-3.999987, -557). Other values leave it unchanged, and z is
+			// carried over from its world position.
+			switch (Reset_SortingGroceries.resetCount) {
+			case 1:
+				pos = mainmenu.transform.position;
+				pos.x = -3.999987f;
+				pos.y = -92.00003f;
+				mainmenu.transform.localPosition = pos;
+				break;
+			case 0:
+				pos = mainmenu.transform.position;
+				pos.x = -3.999987f;
+				pos.y = -557f;
+				mainmenu.transform.localPosition = pos;
+				break;
+			} 
+		}
+	}
+	
+	public void ChangeToScene (string sceneToChangeTo){
+		SceneManager.LoadScene ("SELECT AREA");
+	}
+
+}

@@ -1,0 +1,20 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class SoundEffect : MonoBehaviour
+{
+    public AudioClip otherClip; 
+
+
+    IEnumerator Sound()
+    {
+        AudioSource audio = GetComponent<AudioSource>();
+        audio.Play();
+
+        yield return new WaitForSeconds(audio.clip.length);
+        audio.clip = otherClip;
+        audio.Play();
+        
+    }
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class Star_tu_UndertheBed : MonoBehaviour
+{
+
+    public GameObject starShadow;
+    public GameObject starTu;
+
+    private Vector3 originalPosreset;
+    private Vector3 originalPosreset1;
+    private Vector3 pos;
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        originalPosreset = new Vector3(starShadow.transform.position.x, starShadow.transform.position.y, starShadow.transform.position.z);
+        originalPosreset1 = new Vector3(starTu.transform.position.x, starTu.transform.position.y, starTu.transform.position.z);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if ((Timer2.timerBar2.fillAmount == 0) || (Timer2.timeLeft == 0))
+        {
+            switch (reset_UndertheBed.resetCount)
+            {
+                case 1:
+                    pos = starShadow.transform.position;
+                    pos.x = -140;
+                    pos.y = 84;
+                    starShadow.transform.localPosition = pos;
+                    break;
+
+                case 0:
+                    pos = starShadow.transform.position;
+                    pos.x = -140;
+                    pos.y = -355;
+                    starShadow.transform.localPosition = pos;
+                    break;
+            }
+        }
+        if ((Timer2.timerBar2.fillAmount == 0) || (Timer2.timeLeft == 0))
+        {
+            if (Timer2.count >= 5)
+            {
+                pos = starTu.transform.position;
+                pos.x = -140;
+                pos.y = 84;
+                starTu.transform.localPosition = pos;
+            }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using UnityEngine;
+
+public class Star_tu_WashFeet : MonoBehaviour
+{
+    public GameObject starShadow;
+    public GameObject starTu;
+    
+    private Vector3 originalPosreset;
+    private Vector3 originalPosreset1;
+    private Vector3 pos;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        originalPosreset = new Vector3(starShadow.transform.position.x, starShadow.transform.position.y, starShadow.transform.position.z);
+        originalPosreset1 = new Vector3(starTu.transform.position.x, starTu.transform.position.y, starTu.transform.position.z);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if(Timer_WashFeet.timerBar1.fillAmount == 0 || Timer_WashFeet.timeLeft == 0)
+        {
+            switch(Reset_WashFeet.resetCount)
+            {
+                case 1:
+                    pos = starShadow.transform.position;
+                    pos.x = -125.0f;
+                    pos.y = 84.0f;
+                    starShadow.transform.localPosition = pos;
+                    break;
+
+                case 0:
+                    pos = starShadow.transform.position;
+                    pos.x = -125.0f;
+                    pos.y = -509.0002f;
+                    starShadow.transform.localPosition = pos;
+                    break;
+            }
+            if(Timer_WashFeet.timerBar1.fillAmount == 0 || Timer_WashFeet.timeLeft == 0)
+            {
+                if (GermEffect.Germreveal == true || HandWashEffect.Germreveal == true)
+                {
+                    pos = starTu.transform.position;
+
+                }
+                pos.x = -125.0f;
+                pos.y = 84.0f;
+                starTu.transform.localPosition = pos;
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class Star_tu_WashFeet1 : MonoBehaviour
+{
+    public GameObject starShadow1;
+    public GameObject starTu1;
+    private Vector3 originalPosreset;
+    private Vector3 originalPosreset1;
+    private Vector3 pos;
+  
+    // Start is called before the first frame update
+    void Start()
+    {
+        originalPosreset = new Vector3(starShadow1.transform.position.x, starShadow1.transform.position.y, starShadow1.transform.position.z);
+        originalPosreset1 = new Vector3(starTu1.transform.position.x, starTu1.transform.position.y, starTu1.transform.position.z);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Timer_WashFeet.timerBar1.fillAmount == 0 || Timer_WashFeet.timeLeft == 0)
+        {
+            switch (Reset_WashFeet.resetCount)
+            {
+                case 1:
+                    pos = starShadow1.transform.position;
+                    pos.x = -5.0f;
+                    pos.y = 84.0f;
+                    starShadow1.transform.localPosition = pos;
+                    break;
+
+                case 0:
+                    pos = starShadow1.transform.position;
+                    pos.x = -5.0f;
+                    pos.y = -509.0003f;
+                    starShadow1.transform.localPosition = pos;
+                    break;
+            }
+            if (Timer_WashFeet.timerBar1.fillAmount == 0 || Timer_WashFeet.timeLeft == 0)
+            {
+                if (GermEffect.Germreveal == true || HandWashEffect.Germreveal == true)
+                {
+                    pos = starTu1.transform.position;
+                    pos.x = -5.0f;
+                    pos.y = 84.0f;
+                    starTu1.transform.localPosition = pos;
+                }
+            }
+        }
+    }
+}

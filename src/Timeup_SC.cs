@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class Timeup_SC : MonoBehaviour
+{
+
+    public GameObject reset1;
+    private Vector3 originalPosreset;
+    private Vector3 pos;
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        originalPosreset = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if ((Timer6.timerBar1.fillAmount == 0) || (Timer6.timeLeft == 0))
+        {
+            switch (reset_SortingClothes.resetCount)
+            {
+                case 1:
+                    pos = transform.position;
+                    pos.x = 0;
+                    pos.y = 0;
+                    transform.localPosition = pos;
+                    break;
+
+                case 0:
+                    pos = transform.position;
+                    pos.x = 0;
+                    pos.y = -455;
+                    transform.localPosition = pos;
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+
+using System.Linq;
+
+public class sock : MonoBehaviour
+{
+    public static bool sockCount = false;
+    private string[] HardSurfaceTags = new string[] { "sock","Sock" };
+
+    void Start()
+    {
+
+
+        sockCount = false;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    void OnCollisionStay2D(Collision2D coll)
+    {
+        if (HardSurfaceTags.Contains(coll.gameObject.tag))
+        {
+            coll.collider.GetComponent<sockItem>().collision = true;
+            if (coll.collider.GetComponent<sockItem>().dragging == false)
+            {
+                coll.collider.gameObject.transform.position = transform.position;
+                sockCount = true;
+            }
+
+    
+        }
+    }
+    void OnCollisionExit2D(Collision2D coll)
+    {
+        coll.collider.GetComponent<sockItem>().collision = false;
+    }
+}
