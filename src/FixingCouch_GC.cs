@@ -9,8 +9,8 @@ public class FixingCouch_GC : MonoBehaviour
 
     public static int count = 0;
 
-    private GameObject heart1, heart2, heart3;
-    private GameObject star1, star2, star3;
+    public GameObject heart1, heart2, heart3;
+    public GameObject star1, star2, star3;
 
     // Start is called before the first frame update
     void Start()

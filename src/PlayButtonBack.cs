@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class PlayButtonBack : MonoBehaviour
 {
-public static GameObject playButtonBack;
+public GameObject playButtonBack;
  private static Vector3 originalPosreset;
  private static Vector3 pos;
  

@@ -16,7 +16,7 @@ void Start()
 {
 lastLife = (ulong)DateTime.Now.Ticks;
 
-lastLife=ulong.Parse(PlayerPrefs.GetString("Life"));
+if(ulong.TryParse(PlayerPrefs.GetString("Life"),out ulong savedLife)) lastLife=savedLife;
 
       lifeTimer=GetComponentInChildren<Text>();
 

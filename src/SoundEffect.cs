@@ -6,6 +6,11 @@ public class SoundEffect : MonoBehaviour
 {
     public AudioClip otherClip; 
 
+    void Start()
+    {
+        StartCoroutine(Sound());
+    }
+
 
     IEnumerator Sound()
     {

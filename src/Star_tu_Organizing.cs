@@ -58,11 +58,11 @@ case 0:
       
       pos = starTu.transform.position;
       
-}     
                    
-       pos.x=-140f;
-       pos.y=84;
-       starTu.transform.localPosition=pos;
+      pos.x=-140f;
+      pos.y=84;
+      starTu.transform.localPosition=pos;
+    }
 
    
       

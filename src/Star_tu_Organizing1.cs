@@ -58,11 +58,11 @@ case 0:
       
       pos = starTu1.transform.position;
       
-}     
                    
-       pos.x=-20.00002f;
-       pos.y=84;
-       starTu1.transform.localPosition=pos;
+      pos.x=-20.00002f;
+      pos.y=84;
+      starTu1.transform.localPosition=pos;
+    }
 
    
       

@@ -59,11 +59,11 @@ case 0:
       
       pos = starTu2.transform.position;
       
-}     
                    
-       pos.x=103;
-       pos.y=84;
-       starTu2.transform.localPosition=pos;
+      pos.x=103;
+      pos.y=84;
+      starTu2.transform.localPosition=pos;
+    }
 
    
       

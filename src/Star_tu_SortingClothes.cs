@@ -43,10 +43,10 @@ public class Star_tu_SortingClothes : MonoBehaviour
                 {
                     pos = starTu.transform.position;
 
+                    pos.x = -136.0f;
+                    pos.y = 84.0f;
+                    starTu.transform.localPosition = pos;
                 }
-                pos.x = -136.0f;
-                pos.y = 84.0f;
-                starTu.transform.localPosition = pos;
             }
         }
     }

@@ -42,10 +42,10 @@ public class Star_tu_SortingClothes1 : MonoBehaviour
                 {
                     pos = starTu1.transform.position;
 
+                    pos.x = -15.99999f;
+                    pos.y = 84.0f;
+                    starTu1.transform.localPosition = pos;
                 }
-                pos.x = -15.99999f;
-                pos.y = 84.0f;
-                starTu1.transform.localPosition = pos;
             }
         }
     }

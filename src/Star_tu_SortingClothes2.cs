@@ -43,10 +43,10 @@ public class Star_tu_SortingClothes2 : MonoBehaviour
             {
                 pos = starTu2.transform.position;
 
+                pos.x = 107.0f;
+                pos.y = 84.0f;
+                starTu2.transform.localPosition = pos;
             }
-            pos.x = 107.0f;
-            pos.y = 84.0f;
-            starTu2.transform.localPosition = pos;
         }
     }
 }

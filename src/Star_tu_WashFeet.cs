@@ -43,10 +43,10 @@ public class Star_tu_WashFeet : MonoBehaviour
                 {
                     pos = starTu.transform.position;
 
+                    pos.x = -125.0f;
+                    pos.y = 84.0f;
+                    starTu.transform.localPosition = pos;
                 }
-                pos.x = -125.0f;
-                pos.y = 84.0f;
-                starTu.transform.localPosition = pos;
             }
         }
     }

@@ -52,8 +52,6 @@ public class Star_tu_fixingcouch : MonoBehaviour
             {
                 pos = starTu.transform.position;
 
-            }
-            {
                 pos.x = -125;
                 pos.y = 84;
                 starTu.transform.localPosition = pos;

@@ -47,10 +47,10 @@ public class Star_tu_fixingcouch1 : MonoBehaviour
             {
                 pos = starTu1.transform.position;
 
+                pos.x = -5;
+                pos.y = 84;
+                starTu1.transform.localPosition = pos;
             }
-            pos.x = -5;
-            pos.y = 84;
-            starTu1.transform.localPosition = pos;
 
         }
 

@@ -15,7 +15,7 @@ void Update()
     
 }
 
-void onPause(){
+public void onPause(){
 
 pause1=!pause1;
 if(!pause1)

@@ -14,7 +14,8 @@ float msToWait =100000;
 // Start is called before the first frame update
 void Start()
 {
-lastLife=ulong.Parse(PlayerPrefs.GetString("Life"));
+lastLife=(ulong)DateTime.Now.Ticks;
+if(ulong.TryParse(PlayerPrefs.GetString("Life"),out ulong savedLife)) lastLife=savedLife;
 
       lifeTimer=GetComponentInChildren<Text>();
 

@@ -1,8 +1,8 @@
 /*
  * Shows the first result star when the round ends. Start moves both the shadow and the star down
  * to y -509. After that, each frame the timer bar is empty, the shadow goes to the star row at y
- * 84 when reset.resetCount is 1, or stays down when it is 0. The star itself is then placed in the
- * same slot.
+ * 84 when reset.resetCount is 1, or stays down when it is 0. The star itself is placed in the
+ * same slot once timer.count is 5 or more.
  */
 using UnityEngine.SceneManagement;
 using UnityEngine;
@@ -79,11 +79,11 @@ public class star_tu : MonoBehaviour
             if (timer.count >= 5)
             {
                 pos = starTu.transform.position;
-            }
 
-            pos.x = -125;
-            pos.y = 84;
-            starTu.transform.localPosition = pos;
+                pos.x = -125;
+                pos.y = 84;
+                starTu.transform.localPosition = pos;
+            }
 
         }
 

@@ -1,8 +1,8 @@
 /*
  * Runs the same end-of-round star logic as star_tu for the middle slot at x -5. Once the timer bar
  * empties, the shadow rises to y 84 or goes to y -509 according to reset.resetCount, and the star
- * is placed at the same spot. Unlike star_tu, Start moves neither object, so both stay where the
- * scene placed them until time runs out.
+ * is placed at the same spot once timer.count is 8 or more. Unlike star_tu, Start moves neither
+ * object, so both stay where the scene placed them until time runs out.
  */
 using UnityEngine.SceneManagement;
 using UnityEngine;
@@ -67,11 +67,11 @@ public class star_tu1 : MonoBehaviour
             if (timer.count >= 8)
             {
                 pos = starTu1.transform.position;
-            }
 
-            pos.x = -5;
-            pos.y = 84;
-            starTu1.transform.localPosition = pos;
+                pos.x = -5;
+                pos.y = 84;
+                starTu1.transform.localPosition = pos;
+            }
 
         }
 

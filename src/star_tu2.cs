@@ -1,8 +1,8 @@
 /*
  * Handles the right-hand star slot at x 118 in the same way as star_tu1. After the timer bar
  * empties, the shadow moves to y 84 when reset.resetCount is 1 or to y -509 when it is 0, and the
- * star is placed at the same slot. Start only records positions, so nothing moves before time runs
- * out.
+ * star is placed at the same slot once timer.count is 10. Start only records positions, so nothing
+ * moves before time runs out.
  */
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -60,11 +60,11 @@ public class star_tu2 : MonoBehaviour
             if (timer.count >= 10)
             {
                 pos = starTu2.transform.position;
-            }
 
-            pos.x = 118;
-            pos.y = 84;
-            starTu2.transform.localPosition = pos;
+                pos.x = 118;
+                pos.y = 84;
+                starTu2.transform.localPosition = pos;
+            }
 
         }
 

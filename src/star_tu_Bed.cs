@@ -1,8 +1,8 @@
 /*
  * Shows the left star for the bed round, driven by Switch and Switch1 tap counts instead of toys.
- * After timer1's bar empties, the shadow goes to the row at y 84 when reset_bed.resetCount is 1,
- * or to y -355 when it is 0. The star is then placed in the same slot. Start only records world
- * positions and moves neither object.
+ * After timer1's bar empties, the shadow goes to the row at y 84 when reset_bed.resetCount is 1, or
+ * to y -355 when it is 0. The star is placed in the same slot once each is tapped. Start only
+ * records world positions and moves neither object.
  */
 using UnityEngine.SceneManagement;
 using UnityEngine;
@@ -64,11 +64,11 @@ public class star_tu_Bed : MonoBehaviour
                 if (Switch.switchObjectCount >= 1 && Switch1.switchObjectCount >= 1)
                 {
                     pos = starTu.transform.position;
-                }
 
-                pos.x = -140;
-                pos.y = 84;
-                starTu.transform.localPosition = pos;
+                    pos.x = -140;
+                    pos.y = 84;
+                    starTu.transform.localPosition = pos;
+                }
 
             }
         }

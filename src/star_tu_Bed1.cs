@@ -1,8 +1,8 @@
 /*
  * Middle star for the bed round, at x -20. Once timer1's bar is empty, its shadow rises to y 84
  * when reset_bed.resetCount is 1, or goes to y -355 when it is 0, and the star is placed in the
- * same slot. Its threshold against Switch and Switch1 is 2 taps each, between star_tu_Bed's 1 and
- * star_tu_Bed2's 3.
+ * same slot when its threshold is reached. Its threshold against Switch and Switch1 is 2 taps each,
+ * between star_tu_Bed's 1 and star_tu_Bed2's 3.
  */
 using UnityEngine.SceneManagement;
 using UnityEngine;
@@ -63,12 +63,12 @@ public class star_tu_Bed1 : MonoBehaviour
             if (Switch.switchObjectCount >= 2 && Switch1.switchObjectCount >= 2)
             {
                 pos = starTu1.transform.position;
-            }
 
-            // Only z comes from the world position taken above; x and y are local values.
-            pos.x = -20.00002f;
-            pos.y = 84;
-            starTu1.transform.localPosition = pos;
+                // Only z comes from the world position taken above; x and y are local values.
+                pos.x = -20.00002f;
+                pos.y = 84;
+                starTu1.transform.localPosition = pos;
+            }
 
         }
 

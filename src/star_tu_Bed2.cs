@@ -1,7 +1,8 @@
 /*
  * Right star for the bed round at x 103, handled like star_tu_Bed. When timer1's bar empties, the
  * shadow goes to y 84 or y -355 according to reset_bed.resetCount, and the star is placed in the
- * slot. Its Switch and Switch1 threshold is 3, the largest count SwitchAvatar can reach.
+ * slot when its threshold is reached. Its Switch and Switch1 threshold is 3, the largest count
+ * SwitchAvatar can reach.
  */
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -60,11 +61,11 @@ public class star_tu_Bed2 : MonoBehaviour
                 if (Switch.switchObjectCount >= 3 && Switch1.switchObjectCount >= 3)
                 {
                     pos = starTu2.transform.position;
-                }
 
-                pos.x = 103;
-                pos.y = 84;
-                starTu2.transform.localPosition = pos;
+                    pos.x = 103;
+                    pos.y = 84;
+                    starTu2.transform.localPosition = pos;
+                }
 
             }
         }

@@ -107,8 +107,6 @@ public class timer : MonoBehaviour
 
                 timeLeftBool = true;
 
-                count = 0;
-
                 VeryGood.Play();
 
 
