@@ -65,10 +65,15 @@ public abstract class EngineTest : IDisposable
     // The timer bar of a round: an Image that the timer drains, and its VeryGood sound.
     protected static T Timer<T>() where T : MonoBehaviour, new()
     {
-        GameObject bar = Make(typeof(T).Name);
+        return (T)Timer(typeof(T));
+    }
+
+    protected static Component Timer(Type type)
+    {
+        GameObject bar = Make(type.Name);
         bar.AddComponent<Image>();
         bar.AddComponent<AudioSource>();
-        return bar.AddComponent<T>();
+        return bar.AddComponent(type);
     }
 
     // A drop place or an item, with a square box of side size.

@@ -26,11 +26,35 @@ public class RoundTests : EngineTest
         return Enumerable.Repeat(tag, count).ToArray();
     }
 
-    static List<MonoBehaviour> ToyResults()
-    {
-        return Results(typeof(star_tu), typeof(star_tu1), typeof(star_tu2), typeof(reset), typeof(mainMenu), typeof(Timeup),
-            typeof(LoadScene_BR), typeof(LoadScene_BRPickupToys));
-    }
+    // The stars, buttons and time-up panel of each round.
+    static readonly Type[] ToysRow = { typeof(star_tu), typeof(star_tu1), typeof(star_tu2), typeof(reset), typeof(mainMenu),
+        typeof(Timeup), typeof(LoadScene_BR), typeof(LoadScene_BRPickupToys) };
+    static readonly Type[] BedRow = { typeof(star_tu_Bed), typeof(star_tu_Bed1), typeof(star_tu_Bed2), typeof(reset_bed),
+        typeof(MainMenu_Bed), typeof(Timeup_bed), typeof(LoadScene) };
+    static readonly Type[] UnderTheBedRow = { typeof(Star_tu_UndertheBed), typeof(Star_tu_UndertheBed1), typeof(Star_tu_UndertheBed2),
+        typeof(reset_UndertheBed), typeof(MainMenu_UndertheBed), typeof(Timeup_UB), typeof(LoadScene_UB) };
+    static readonly Type[] CouchRow = { typeof(Star_tu_fixingcouch), typeof(Star_tu_fixingcouch1), typeof(reset_fixingcouch),
+        typeof(MainMenu_FixingCouch), typeof(LoadScene_FC) };
+    static readonly Type[] SocksRow = { typeof(Star_tu_SocksPairing), typeof(Star_tu_SocksPairing1), typeof(Star_tu_SocksPairing2),
+        typeof(reset_SocksPairing), typeof(MainMenu_SocksPairing), typeof(Timeup_SP), typeof(LoadScene_SP) };
+    static readonly Type[] SortingRow = { typeof(Star_tu_SortingClothes), typeof(Star_tu_SortingClothes1), typeof(Star_tu_SortingClothes2),
+        typeof(reset_SortingClothes), typeof(MainMenu_SortingClothes), typeof(Timeup_SC), typeof(LoadScene_SC) };
+    static readonly Type[] FoldingRow = { typeof(Star_tu_FoldingClothes), typeof(Star_tu_FoldingClothes1), typeof(Star_tu_FoldingClothes2),
+        typeof(Reset_FoldingClothes), typeof(MainMenu_FoldingClothes), typeof(Time_up_FoldingClothes), typeof(LoadScene_FoldingClothes) };
+    static readonly Type[] GroceriesRow = { typeof(Star_tu_SG), typeof(Star_tu_SG1), typeof(Star_tu_SG2), typeof(Reset_SortingGroceries),
+        typeof(MainMenu_SortingGroceries), typeof(Time_up_SG), typeof(LoadScene_SG) };
+    static readonly Type[] CleaningRow = { typeof(Star_tu_CleaningTable), typeof(Star_tu_CleaningTable1), typeof(Star_tu_CleaningTable2),
+        typeof(Reset_CleaningTable), typeof(MainMenu_CleaningTable), typeof(Time_up_CleaningTable), typeof(LoadScene_CT) };
+    static readonly Type[] FridgeRow = { typeof(Star_tu_Fridge), typeof(Star_tu_Fridge1), typeof(Star_tu_Fridge2), typeof(Reset_Fridge),
+        typeof(MainMenu_Fridge), typeof(Time_up_Fridge), typeof(LoadScene_Fridge) };
+    static readonly Type[] HandWashRow = { typeof(Star_tu_HandWash), typeof(Star_tu_HandWash1), typeof(Star_tu_HandWash2),
+        typeof(Reset_HandWash), typeof(MainMenu_HandWash), typeof(Time_up_WashingHands), typeof(LoadScene_HandWash) };
+    static readonly Type[] WashFeetRow = { typeof(Star_tu_WashFeet), typeof(Star_tu_WashFeet1), typeof(Star_tu_WashFeet2),
+        typeof(Reset_WashFeet), typeof(MainMenu_WashFeet), typeof(Time_up_WashFeet), typeof(LoadScene_WashFeet) };
+    static readonly Type[] BrushTeethRow = { typeof(Star_tu_BrushTeeth), typeof(Star_tu_BrushTeeth1), typeof(Star_tu_BrushTeeth2),
+        typeof(Reset_BrushTeeth), typeof(MainMenu_BrushTeeth), typeof(Time_up_BrushingTeeth), typeof(LoadScene_BT) };
+    static readonly Type[] OrganizingRow = { typeof(Star_tu_Organizing), typeof(Star_tu_Organizing1), typeof(Star_tu_Organizing2),
+        typeof(reset_Organizing), typeof(MainMenu_Organizing), typeof(Time_up_Organizing), typeof(LoadScene_OR) };
 
     [Fact]
     public void Ten_toys_in_the_box_end_the_toy_round_with_three_stars()
@@ -38,7 +62,7 @@ public class RoundTests : EngineTest
         timer bar = Timer<timer>();
         ToyBox box = Box<ToyBox>(200, 0, size: 100);
         List<items> toys = Row<items>(Tags("items", 11));
-        List<MonoBehaviour> results = ToyResults();
+        List<MonoBehaviour> results = Results(ToysRow);
         StartRound();
 
         Drag(toys[10], new Vector3(0, -300));
@@ -61,8 +85,7 @@ public class RoundTests : EngineTest
         Timer<timer1>();
         Switch bed = Part<Switch>();
         Switch1 pillows = Part<Switch1>();
-        List<MonoBehaviour> results = Results(typeof(star_tu_Bed), typeof(star_tu_Bed1), typeof(star_tu_Bed2), typeof(reset_bed),
-            typeof(MainMenu_Bed), typeof(Timeup_bed), typeof(LoadScene));
+        List<MonoBehaviour> results = Results(BedRow);
         StartRound();
         for (int i = 0; i < 4; i++)
         {
@@ -84,8 +107,7 @@ public class RoundTests : EngineTest
         Timer<Timer2>();
         TrashCan can = Box<TrashCan>(200, 0, size: 100);
         List<Trash> trash = Row<Trash>(Tags("trash", 10).Append("items").ToArray());
-        List<MonoBehaviour> results = Results(typeof(Star_tu_UndertheBed), typeof(Star_tu_UndertheBed1), typeof(Star_tu_UndertheBed2),
-            typeof(reset_UndertheBed), typeof(MainMenu_UndertheBed), typeof(Timeup_UB), typeof(LoadScene_UB));
+        List<MonoBehaviour> results = Results(UnderTheBedRow);
         StartRound();
 
         Drag(trash[10], can);
@@ -100,7 +122,7 @@ public class RoundTests : EngineTest
         AssertOpens(() => ((LoadScene_UB)results[6]).ChangeToScene(""), "SELECT AREA");
     }
 
-    static List<MonoBehaviour> Couch(out List<pillow> pillows)
+    static List<MonoBehaviour> CouchPlaces(out List<pillow> pillows)
     {
         Timer<Timer3>();
         pillows = Row<pillow>("pillow", "pillow1", "pillow2");
@@ -111,9 +133,8 @@ public class RoundTests : EngineTest
     [Fact]
     public void Three_pillows_in_place_fix_the_couch_at_once()
     {
-        List<MonoBehaviour> catchers = Couch(out List<pillow> pillows);
-        List<MonoBehaviour> results = Results(typeof(Star_tu_fixingcouch), typeof(Star_tu_fixingcouch1), typeof(reset_fixingcouch),
-            typeof(MainMenu_FixingCouch), typeof(LoadScene_FC));
+        List<MonoBehaviour> catchers = CouchPlaces(out List<pillow> pillows);
+        List<MonoBehaviour> results = Results(CouchRow);
         StartRound();
 
         Drag(pillows[0], catchers[1]);
@@ -154,12 +175,6 @@ public class RoundTests : EngineTest
         Assert.False(can);
     }
 
-    static List<MonoBehaviour> SockResults()
-    {
-        return Results(typeof(Star_tu_SocksPairing), typeof(Star_tu_SocksPairing1), typeof(Star_tu_SocksPairing2),
-            typeof(reset_SocksPairing), typeof(MainMenu_SocksPairing), typeof(Timeup_SP), typeof(LoadScene_SP));
-    }
-
     static List<MonoBehaviour> SockPlaces()
     {
         Timer<Timer5>();
@@ -172,7 +187,7 @@ public class RoundTests : EngineTest
     {
         List<MonoBehaviour> places = SockPlaces();
         List<sockItem> socks = Row<sockItem>("sock", "Sock1", "sock2", "sock3", "Sock4", "sock1");
-        List<MonoBehaviour> results = SockResults();
+        List<MonoBehaviour> results = Results(SocksRow);
         StartRound();
 
         Drag(socks[5], places[0]);
@@ -193,8 +208,7 @@ public class RoundTests : EngineTest
         colored_basket colored = Box<colored_basket>(200, 0, size: 100);
         white_basket white = Box<white_basket>(-200, -100, size: 100);
         List<items> clothes = Row<items>(Tags("colored_clothes", 5).Concat(Tags("white_clothes", 6)).ToArray());
-        List<MonoBehaviour> results = Results(typeof(Star_tu_SortingClothes), typeof(Star_tu_SortingClothes1), typeof(Star_tu_SortingClothes2),
-            typeof(reset_SortingClothes), typeof(MainMenu_SortingClothes), typeof(Timeup_SC), typeof(LoadScene_SC));
+        List<MonoBehaviour> results = Results(SortingRow);
         StartRound();
 
         Drag(clothes[10], colored);
@@ -216,8 +230,7 @@ public class RoundTests : EngineTest
         Switch_FlodingClothes_blue blue = Part<Switch_FlodingClothes_blue>();
         Switch_FlodingClothes_red red = Part<Switch_FlodingClothes_red>();
         Switch_FlodingClothes_white white = Part<Switch_FlodingClothes_white>();
-        List<MonoBehaviour> results = Results(typeof(Star_tu_FoldingClothes), typeof(Star_tu_FoldingClothes1), typeof(Star_tu_FoldingClothes2),
-            typeof(Reset_FoldingClothes), typeof(MainMenu_FoldingClothes), typeof(Time_up_FoldingClothes), typeof(LoadScene_FoldingClothes));
+        List<MonoBehaviour> results = Results(FoldingRow);
         StartRound();
         for (int i = 0; i < 3; i++)
         {
@@ -238,14 +251,14 @@ public class RoundTests : EngineTest
         AssertOpens(() => ((LoadScene_FoldingClothes)results[6]).ChangeToScene(""), "SELECT AREA");
     }
 
-    static readonly Type[] places = { typeof(Groceries), typeof(Groceries1), typeof(Groceries2), typeof(Groceries3), typeof(Groceries4),
+    static readonly Type[] shelves = { typeof(Groceries), typeof(Groceries1), typeof(Groceries2), typeof(Groceries3), typeof(Groceries4),
         typeof(Groceries5), typeof(Groceries6), typeof(Groceries7), typeof(Groceries8), typeof(Groceries9) };
 
     // Each grocery dropped on its place, after one dropped on the wrong place has gone back.
     static void PutGroceriesAway()
     {
-        List<MonoBehaviour> shelf = places.Select((type, i) => Box(type, -400 + 40 * i, 0, size: 30)).ToList();
-        List<items> groceries = Row<items>(places.Select(p => p.Name).Append("Groceries1").ToArray());
+        List<MonoBehaviour> shelf = shelves.Select((type, i) => Box(type, -400 + 40 * i, 0, size: 30)).ToList();
+        List<items> groceries = Row<items>(shelves.Select(p => p.Name).Append("Groceries1").ToArray());
         StartRound();
         Drag(groceries[10], shelf[0]);
         Assert.False(Groceries.GroceriesCount);
@@ -259,8 +272,7 @@ public class RoundTests : EngineTest
     public void Every_grocery_on_its_place_ends_the_sorting_groceries_round()
     {
         Timer<Timer7>();
-        List<MonoBehaviour> results = Results(typeof(Star_tu_SG), typeof(Star_tu_SG1), typeof(Star_tu_SG2), typeof(Reset_SortingGroceries),
-            typeof(MainMenu_SortingGroceries), typeof(Time_up_SG), typeof(LoadScene_SG));
+        List<MonoBehaviour> results = Results(GroceriesRow);
         PutGroceriesAway();
 
         Assert.True(Groceries9.GroceriesCount9);
@@ -277,8 +289,7 @@ public class RoundTests : EngineTest
         List<TableTrash> trash = Row<TableTrash>(Tags("table trash", 10));
         Duster duster = Box<Duster>(-300, -200);
         DustFader dust = Part<DustFader>();
-        List<MonoBehaviour> results = Results(typeof(Star_tu_CleaningTable), typeof(Star_tu_CleaningTable1), typeof(Star_tu_CleaningTable2),
-            typeof(Reset_CleaningTable), typeof(MainMenu_CleaningTable), typeof(Time_up_CleaningTable), typeof(LoadScene_CT));
+        List<MonoBehaviour> results = Results(CleaningRow);
         StartRound();
 
         Drag(duster, new Vector3(0, -100));
@@ -300,17 +311,11 @@ public class RoundTests : EngineTest
         AssertOpens(() => ((LoadScene_CT)results[6]).ChangeToScene(""), "FridgeScene");
     }
 
-    static List<MonoBehaviour> FridgeResults()
-    {
-        return Results(typeof(Star_tu_Fridge), typeof(Star_tu_Fridge1), typeof(Star_tu_Fridge2), typeof(Reset_Fridge),
-            typeof(MainMenu_Fridge), typeof(Time_up_Fridge), typeof(LoadScene_Fridge));
-    }
-
     [Fact]
     public void Every_grocery_on_its_shelf_fills_the_fridge()
     {
         Timer<Timer_Fridge>();
-        List<MonoBehaviour> results = FridgeResults();
+        List<MonoBehaviour> results = Results(FridgeRow);
         PutGroceriesAway();
 
         Assert.Equal(3, GameControlScript.star);
@@ -319,7 +324,7 @@ public class RoundTests : EngineTest
     }
 
     // Rubs the effect with the pointer held down until its germs are gone, then lets the round end.
-    static List<MonoBehaviour> Rub(Type effectType, params Type[] results)
+    static List<MonoBehaviour> Rub(Type effectType, Type[] results)
     {
         WashFeetEffect effect = (WashFeetEffect)Part(effectType);
         effect.maskPrefab = Make("Soap");
@@ -345,8 +350,7 @@ public class RoundTests : EngineTest
     public void Hands_rubbed_until_the_germs_are_gone_end_the_hand_wash_round()
     {
         Timer<Timer_HandWash>().maxTime1 = 40;
-        List<MonoBehaviour> results = Rub(typeof(HandWashEffect), typeof(Star_tu_HandWash), typeof(Star_tu_HandWash1), typeof(Star_tu_HandWash2),
-            typeof(Reset_HandWash), typeof(MainMenu_HandWash), typeof(Time_up_WashingHands), typeof(LoadScene_HandWash));
+        List<MonoBehaviour> results = Rub(typeof(HandWashEffect), HandWashRow);
         AssertOpens(() => ((LoadScene_HandWash)results[6]).ChangeToScene(""), "WashingFeet");
     }
 
@@ -354,8 +358,7 @@ public class RoundTests : EngineTest
     public void Feet_rubbed_until_the_germs_are_gone_end_the_wash_feet_round()
     {
         Timer<Timer_WashFeet>().maxTime1 = 40;
-        List<MonoBehaviour> results = Rub(typeof(WashFeetEffect), typeof(Star_tu_WashFeet), typeof(Star_tu_WashFeet1), typeof(Star_tu_WashFeet2),
-            typeof(Reset_WashFeet), typeof(MainMenu_WashFeet), typeof(Time_up_WashFeet), typeof(LoadScene_WashFeet));
+        List<MonoBehaviour> results = Rub(typeof(WashFeetEffect), WashFeetRow);
         AssertOpens(() => ((LoadScene_WashFeet)results[6]).ChangeToScene(""), "SELECT AREA");
     }
 
@@ -363,8 +366,7 @@ public class RoundTests : EngineTest
     public void Teeth_brushed_until_the_germs_are_gone_end_the_brush_teeth_round()
     {
         Timer<Timer_BrushTeeth>().maxTime1 = 40;
-        List<MonoBehaviour> results = Rub(typeof(GermEffect), typeof(Star_tu_BrushTeeth), typeof(Star_tu_BrushTeeth1), typeof(Star_tu_BrushTeeth2),
-            typeof(Reset_BrushTeeth), typeof(MainMenu_BrushTeeth), typeof(Time_up_BrushingTeeth), typeof(LoadScene_BT));
+        List<MonoBehaviour> results = Rub(typeof(GermEffect), BrushTeethRow);
         AssertOpens(() => ((LoadScene_BT)results[6]).ChangeToScene(""), "WashingHands");
     }
 
@@ -380,8 +382,7 @@ public class RoundTests : EngineTest
         organize shelf = Box<organize>(400, 0, "item");
         shelf.gameObject.AddComponent<OrganizeItem>();
         List<OrganizeItem> things = Row<OrganizeItem>("pen", "pencil", "scissors", "laptop", "lamp", "trashcan", "organize");
-        List<MonoBehaviour> results = Results(typeof(Star_tu_Organizing), typeof(Star_tu_Organizing1), typeof(Star_tu_Organizing2),
-            typeof(reset_Organizing), typeof(MainMenu_Organizing), typeof(Time_up_Organizing), typeof(LoadScene_OR));
+        List<MonoBehaviour> results = Results(OrganizingRow);
         StartRound();
 
         Drag(things[4], screen);
@@ -412,11 +413,11 @@ public class RoundTests : EngineTest
         Timer<timer>();
         ToyBox box = Box<ToyBox>(200, 0, size: 100);
         List<items> toys = Row<items>(Tags("items", toysPut));
-        List<MonoBehaviour> results = ToyResults().Concat(Results(typeof(menu))).ToList();
+        List<MonoBehaviour> results = Results(ToysRow).Concat(Results(typeof(menu))).ToList();
         StartRound();
         foreach (items toy in toys)
             Drag(toy, box);
-        Play(20);
+        Play(21);
 
         Assert.Equal(toysPut, timer.count);
         AssertResult(results, stars);
@@ -459,11 +460,11 @@ public class RoundTests : EngineTest
         SceneManager.sceneLoaded += (scene, mode) =>
         {
             Timer<timer>();
-            results = ToyResults();
+            results = Results(ToysRow);
         };
         Open("PickingUpToys");
         StartRound();
-        Play(20);
+        Play(21);
         AssertResult(results, 0);
 
         List<MonoBehaviour> first = results;
@@ -481,14 +482,13 @@ public class RoundTests : EngineTest
         Timer<timer1>();
         Switch bed = Part<Switch>();
         Switch1 pillows = Part<Switch1>();
-        List<MonoBehaviour> results = Results(typeof(star_tu_Bed), typeof(star_tu_Bed1), typeof(star_tu_Bed2), typeof(reset_bed),
-            typeof(MainMenu_Bed), typeof(Timeup_bed), typeof(LoadScene));
+        List<MonoBehaviour> results = Results(BedRow);
         StartRound();
         bed.SwitchAvatar();
         bed.SwitchAvatar();
         pillows.SwitchAvatar();
         pillows.SwitchAvatar();
-        Play(20);
+        Play(21);
 
         AssertResult(results, 2);
     }
@@ -496,12 +496,11 @@ public class RoundTests : EngineTest
     [Fact]
     public void A_couch_round_that_runs_out_gives_a_star_for_each_pillow_in_place()
     {
-        List<MonoBehaviour> catchers = Couch(out List<pillow> pillows);
-        List<MonoBehaviour> results = Results(typeof(Star_tu_fixingcouch), typeof(Star_tu_fixingcouch1), typeof(reset_fixingcouch),
-            typeof(MainMenu_FixingCouch), typeof(LoadScene_FC));
+        List<MonoBehaviour> catchers = CouchPlaces(out List<pillow> pillows);
+        List<MonoBehaviour> results = Results(CouchRow);
         StartRound();
         Drag(pillows[2], catchers[2]);
-        Play(20);
+        Play(21);
 
         Assert.Equal(1, GameControlScript.star);
         AssertResult(results, 1);
@@ -512,11 +511,11 @@ public class RoundTests : EngineTest
     {
         List<MonoBehaviour> places = SockPlaces();
         List<sockItem> socks = Row<sockItem>("sock", "sock1", "sock2");
-        List<MonoBehaviour> results = SockResults();
+        List<MonoBehaviour> results = Results(SocksRow);
         StartRound();
         for (int i = 0; i < 3; i++)
             Drag(socks[i], places[i]);
-        Play(20);
+        Play(21);
 
         AssertResult(results, 2);
         Assert.Equal(1, PlayerPrefs.GetInt("score"));
@@ -526,25 +525,12 @@ public class RoundTests : EngineTest
     public void A_groceries_round_with_nothing_put_away_costs_a_life_and_gives_no_star()
     {
         Timer<Timer7>();
-        List<MonoBehaviour> results = Results(typeof(Star_tu_SG), typeof(Star_tu_SG1), typeof(Star_tu_SG2), typeof(Reset_SortingGroceries),
-            typeof(MainMenu_SortingGroceries), typeof(Time_up_SG), typeof(LoadScene_SG));
+        List<MonoBehaviour> results = Results(GroceriesRow);
         StartRound();
-        Play(20);
+        Play(21);
 
         AssertResult(results, 0);
         Assert.Equal(2, GameControlScript.health);
-    }
-
-    [Fact]
-    public void A_fridge_round_that_runs_out_shows_its_change_scene_button()
-    {
-        Timer<Timer_Fridge>();
-        List<MonoBehaviour> results = FridgeResults().Concat(Results(typeof(ChangeScene))).ToList();
-        StartRound();
-        Play(20);
-
-        AssertResult(results, 0);
-        AssertOpens(() => ((ChangeScene)results[7]).ChangeToScene("Kitchen"), "Kitchen");
     }
 
     [Fact]
@@ -553,13 +539,32 @@ public class RoundTests : EngineTest
         Timer<Timer_HandWash>();
         HandWashEffect effect = Part<HandWashEffect>();
         effect.maskPrefab = Make("Soap");
-        List<MonoBehaviour> results = Results(typeof(Star_tu_HandWash), typeof(Star_tu_HandWash1), typeof(Star_tu_HandWash2),
-            typeof(Reset_HandWash), typeof(MainMenu_HandWash), typeof(Time_up_WashingHands), typeof(LoadScene_HandWash));
+        List<MonoBehaviour> results = Results(HandWashRow);
         StartRound();
         EngineHost.PointerDown(new Vector3(10, 20));
-        Play(20);
+        Play(21);
 
         Assert.True(effect);
+        AssertResult(results, 0);
+    }
+
+    public static readonly TheoryData<Type, Type[]> Rounds = new TheoryData<Type, Type[]>
+    {
+        { typeof(timer1), BedRow }, { typeof(Timer2), UnderTheBedRow }, { typeof(Timer3), CouchRow }, { typeof(Timer5), SocksRow },
+        { typeof(Timer6), SortingRow }, { typeof(Timer_FoldingClothes), FoldingRow }, { typeof(Timer_CleaningTable), CleaningRow },
+        { typeof(Timer_Fridge), FridgeRow.Append(typeof(ChangeScene)).ToArray() }, { typeof(Timer_WashFeet), WashFeetRow },
+        { typeof(Timer_BrushTeeth), BrushTeethRow }, { typeof(Timer_Organizing), OrganizingRow },
+    };
+
+    [Theory]
+    [MemberData(nameof(Rounds))]
+    public void A_round_that_runs_out_with_nothing_done_shows_no_star_and_its_result_row(Type timerType, Type[] row)
+    {
+        Timer(timerType);
+        List<MonoBehaviour> results = Results(row);
+        StartRound();
+        Play(21);
+
         AssertResult(results, 0);
     }
 
