@@ -68,12 +68,11 @@ public abstract class EngineTest : IDisposable
         return (T)Timer(typeof(T));
     }
 
-    protected static Component Timer(Type type)
+    protected static MonoBehaviour Timer(Type type)
     {
-        GameObject bar = Make(type.Name);
-        bar.AddComponent<Image>();
-        bar.AddComponent<AudioSource>();
-        return bar.AddComponent(type);
+        MonoBehaviour timer = Part(type);
+        timer.gameObject.AddComponent<Image>();
+        return timer;
     }
 
     // A drop place or an item, with a square box of side size.
