@@ -59,6 +59,8 @@ public class RoundTests : EngineTest
     [Fact]
     public void Ten_toys_in_the_box_end_the_toy_round_with_three_stars()
     {
+        EngineHost.ScenesInBuild.Clear();
+        EngineHost.ScenesInBuild.AddRange(new[] { "PickingUpToys", "BedScene" });
         timer bar = Timer<timer>();
         ToyBox box = Box<ToyBox>(200, 0, size: 100);
         List<items> toys = Row<items>(Tags("items", 11));
@@ -77,6 +79,8 @@ public class RoundTests : EngineTest
         Assert.Equal(3, PlayerPrefs.GetInt("score"));
         AssertResult(results, 3);
         AssertOpens(() => ((LoadScene_BR)results[6]).ChangeToScene(""), "BedScene");
+        AssertOpens(() => ((LoadScene_BRPickupToys)results[7]).ChangeToScene(""), "BedScene");
+        Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
     }
 
     [Fact]

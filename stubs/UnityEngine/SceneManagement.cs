@@ -28,10 +28,10 @@ namespace UnityEngine.SceneManagement
             return active;
         }
 
-        // Takes effect at the end of the frame.
+        // Takes effect at the end of the frame. A scene of the build matches without regard to case.
         public static void LoadScene(string sceneName)
         {
-            pending = sceneName;
+            pending = EngineHost.ScenesInBuild.Find(s => string.Equals(s, sceneName, StringComparison.OrdinalIgnoreCase)) ?? sceneName;
         }
 
         public static void LoadScene(int sceneBuildIndex)
