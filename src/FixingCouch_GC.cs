@@ -8,6 +8,7 @@ public class FixingCouch_GC : MonoBehaviour
     private int star = 0;
 
     public static int count = 0;
+    private bool barEmpty = true; // the timer bar was empty last frame; true until it is seen filled
 
     public GameObject heart1, heart2, heart3;
     public GameObject star1, star2, star3;
@@ -20,7 +21,7 @@ public class FixingCouch_GC : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (GameControlScript.health >= 1)
+        if (GameControlScript.health >= 0)
         {
 
 
@@ -100,15 +101,16 @@ public class FixingCouch_GC : MonoBehaviour
         
 
 
-        if (count >= 6 && timer.timerBar1.fillAmount == 0)
+        if (count >= 6 && timer.timerBar1.fillAmount == 0 && !barEmpty)
         {
             GameControlScript.star++;
         }
 
-        if (count <= 5 && timer.timerBar1.fillAmount == 0)
+        if (count <= 5 && timer.timerBar1.fillAmount == 0 && !barEmpty)
         {
             GameControlScript.star--;
             GameControlScript.health--;
         }
+        barEmpty = timer.timerBar1.fillAmount == 0;
     }
 }

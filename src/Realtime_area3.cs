@@ -38,7 +38,7 @@ if(!lifeButton.IsInteractable()){
 
     if(isLifeReady()){
 
-     lifeButton.interactable=true;
+     lifeButton.interactable=PlayerPrefs.GetInt("count")>1;
 
        return;
     }
@@ -70,6 +70,7 @@ if(!lifeButton.IsInteractable()){
 public void LifeClick()
 {
    
+   lastLife=(ulong)DateTime.Now.Ticks;
    PlayerPrefs.SetString("Life",lastLife.ToString());
 
    PlayerPrefs.SetInt("count",PlayerPrefs.GetInt("count")+1);

@@ -39,7 +39,7 @@ if(!lifeButton.IsInteractable()){
 
     if(isLifeReady()){
 
-     lifeButton.interactable=true;
+     lifeButton.interactable=PlayerPrefs.GetInt("count")>1;
 
        return;
     }
@@ -71,6 +71,7 @@ if(!lifeButton.IsInteractable()){
 public void LifeClick()
 {
    
+   lastLife=(ulong)DateTime.Now.Ticks;
    PlayerPrefs.SetString("Life",lastLife.ToString());
 
    PlayerPrefs.SetInt("count",PlayerPrefs.GetInt("count")+1);

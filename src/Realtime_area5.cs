@@ -35,7 +35,7 @@ public class Realtime_area5 : MonoBehaviour
             lifeButton.interactable = false;//button will not work until timer is 0
             if (isLifeReady())
             {
-                lifeButton.interactable = true;
+                lifeButton.interactable = PlayerPrefs.GetInt("count") > 1;
                 return;
             }
 
@@ -56,6 +56,7 @@ public class Realtime_area5 : MonoBehaviour
       //when life button is clicked set the activeness
     public void LifeClick()
     {
+        lastLife = (ulong)System.DateTime.Now.Ticks;
         PlayerPrefs.SetString("Life", lastLife.ToString());
         lifeButton.interactable = false;
         PlayerPrefs.SetInt("count", PlayerPrefs.GetInt("count") + 1);

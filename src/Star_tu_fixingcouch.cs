@@ -34,7 +34,7 @@ public class Star_tu_fixingcouch : MonoBehaviour
                 case 0:
                     pos = starShadow.transform.position;
                     pos.x = -125;
-                    pos.y = 84;
+                    pos.y = -509.0002f;
                     starShadow.transform.localPosition = pos;
                     break;
             }

@@ -34,7 +34,8 @@ public class StartButton : MonoBehaviour
         button1.SetActive(false);
         button2.SetActive(true);
         PlayerPrefs.SetString("START SCREEN", SceneManager.GetActiveScene().name);
-        PlayerPrefs.GetString("Life", lastLife.ToString());
+        lastLife = (ulong)System.DateTime.Now.Ticks;
+        PlayerPrefs.SetString("Life", lastLife.ToString());
         PlayerPrefs.Save();
     }
 }

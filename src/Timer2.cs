@@ -52,17 +52,17 @@ public class Timer2 : MonoBehaviour
                     VeryGood.Play();
                     PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                 }
-                if (count >= 8)
+                else if (count >= 8 && timerBar2.fillAmount == 0)
                 {
                     GameControlScript.star += 2;
                     PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                 }
-                if (count >= 5)
+                else if (count >= 5 && timerBar2.fillAmount == 0)
                 {
                     GameControlScript.star++;
                     PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                 }
-                if ((count >= 5) && (timerBar2.fillAmount == 0))
+                if ((count < 5) && (timerBar2.fillAmount == 0))
                 {
                     GameControlScript.health--;
                 }

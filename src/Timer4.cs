@@ -56,11 +56,11 @@ public class Timer4 : MonoBehaviour {
 						PlayerPrefs.SetInt ("score", PlayerPrefs.GetInt ("score") + 1);
 					}
 
-					if (count >= 8) {
+					else if (count >= 8 && timerBar1.fillAmount == 0f) {
 						GameControlScript.star = 2;
 						PlayerPrefs.SetInt ("score", PlayerPrefs.GetInt ("score") + 1);
 					}
-					if (count >= 6) {
+					else if (count >= 6 && timerBar1.fillAmount == 0f) {
 						GameControlScript.star = 1;
 						PlayerPrefs.SetInt ("score", PlayerPrefs.GetInt ("score") + 1);
 					}	

@@ -64,6 +64,8 @@ public class Timer5 : MonoBehaviour
 
                 }
 
+                // Socks in place, for the sets that the checks below don't name one by one.
+                int pairs = (sock4.sockCount4 ? 1 : 0) + (sock3.sockCount3 ? 1 : 0) + (sock2.sockCount2 ? 1 : 0) + (sock1.sockCount1 ? 1 : 0) + (sock.sockCount ? 1 : 0);
 
                 if (timerBar1.fillAmount == 0 && sock4.sockCount4 == false && sock3.sockCount3 == false && sock2.sockCount2 == true && sock1.sockCount1 == true && sock.sockCount == true)
                 {
@@ -99,6 +101,10 @@ public class Timer5 : MonoBehaviour
                 {
                     GameControlScript.star = GameControlScript.star + 2;
                 }
+                else if (timerBar1.fillAmount == 0 && (pairs == 3 || pairs == 4))
+                {
+                    GameControlScript.star = GameControlScript.star + 2;
+                }
 
                 if (timerBar1.fillAmount == 0 && sock4.sockCount4 == false && sock3.sockCount3 == false && sock2.sockCount2 == false && sock1.sockCount1 == true && sock.sockCount == true)
                 {
@@ -125,6 +131,10 @@ public class Timer5 : MonoBehaviour
                     GameControlScript.star = GameControlScript.star + 1;
                 }
                 else if (timerBar1.fillAmount == 0 && sock4.sockCount4 == true && sock3.sockCount3 == false && sock2.sockCount2 == false && sock1.sockCount1 == false && sock.sockCount == true)
+                {
+                    GameControlScript.star = GameControlScript.star + 1;
+                }
+                else if (timerBar1.fillAmount == 0 && pairs == 2)
                 {
                     GameControlScript.star = GameControlScript.star + 1;
                 }

@@ -40,7 +40,7 @@ public class Timer6 : MonoBehaviour
                 timerBar1.fillAmount = Time.deltaTime;
             }
 
-            if ((timerBar1.fillAmount == 0) && (count >= 5))
+            if ((timerBar1.fillAmount == 0) && (count < 5))
             {
                 GameControlScript.health--;
             }
@@ -57,16 +57,16 @@ public class Timer6 : MonoBehaviour
                 if (count >= 8)
                 {
                     GameControlScript.star += 2;
+                    PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                 }
-                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
             }
             if (timerBar1.fillAmount == 0)
             {
-                if (count >= 6)
+                if (count >= 6 && count < 8)
                 {
                     GameControlScript.star++;
+                    PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                 }
-                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
             }
         }
     }

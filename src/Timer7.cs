@@ -107,16 +107,16 @@ public class Timer7 : MonoBehaviour
                 (Groceries9.GroceriesCount9 == true) || (timerBar1.fillAmount == 0) && (Groceries.GroceriesCount == false) && (Groceries1.GroceriesCount1 == true) && (Groceries2.GroceriesCount2 == true) &&
                 (Groceries3.GroceriesCount3 == true) && (Groceries4.GroceriesCount4 == true) && (Groceries5.GroceriesCount5 == true) &&
                 (Groceries6.GroceriesCount6 == false) && (Groceries7.GroceriesCount7 == true) && (Groceries8.GroceriesCount8 == true) &&
-                (Groceries9.GroceriesCount9 == true) || (timerBar1.fillAmount == 0) && (Groceries.GroceriesCount == false) && (Groceries1.GroceriesCount1 == false) && (Groceries2.GroceriesCount2 == true) &&
+                (Groceries9.GroceriesCount9 == true) || (timerBar1.fillAmount == 0) && (Groceries.GroceriesCount == false) && (Groceries1.GroceriesCount1 == true) && (Groceries2.GroceriesCount2 == true) &&
+                (Groceries3.GroceriesCount3 == true) && (Groceries4.GroceriesCount4 == true) && (Groceries5.GroceriesCount5 == true) &&
+                (Groceries6.GroceriesCount6 == true) && (Groceries7.GroceriesCount7 == false) && (Groceries8.GroceriesCount8 == true) &&
+                (Groceries9.GroceriesCount9 == true) || (timerBar1.fillAmount == 0) && (Groceries.GroceriesCount == false) && (Groceries1.GroceriesCount1 == true) && (Groceries2.GroceriesCount2 == true) &&
+                (Groceries3.GroceriesCount3 == true) && (Groceries4.GroceriesCount4 == true) && (Groceries5.GroceriesCount5 == true) &&
+                (Groceries6.GroceriesCount6 == true) && (Groceries7.GroceriesCount7 == true) && (Groceries8.GroceriesCount8 == false) &&
+                (Groceries9.GroceriesCount9 == true) || (timerBar1.fillAmount == 0) && (Groceries.GroceriesCount == false) && (Groceries1.GroceriesCount1 == true) && (Groceries2.GroceriesCount2 == true) &&
                 (Groceries3.GroceriesCount3 == true) && (Groceries4.GroceriesCount4 == true) && (Groceries5.GroceriesCount5 == true) &&
                 (Groceries6.GroceriesCount6 == true) && (Groceries7.GroceriesCount7 == true) && (Groceries8.GroceriesCount8 == true) &&
-                (Groceries9.GroceriesCount9 == true) || (timerBar1.fillAmount == 0) && (Groceries.GroceriesCount == false) && (Groceries1.GroceriesCount1 == false) && (Groceries2.GroceriesCount2 == true) &&
-                (Groceries3.GroceriesCount3 == true) && (Groceries4.GroceriesCount4 == true) && (Groceries5.GroceriesCount5 == true) &&
-                (Groceries6.GroceriesCount6 == true) && (Groceries7.GroceriesCount7 == true) && (Groceries8.GroceriesCount8 == true) &&
-                (Groceries9.GroceriesCount9 == true) || (timerBar1.fillAmount == 0) && (Groceries.GroceriesCount == false) && (Groceries1.GroceriesCount1 == false) && (Groceries2.GroceriesCount2 == true) &&
-                (Groceries3.GroceriesCount3 == true) && (Groceries4.GroceriesCount4 == true) && (Groceries5.GroceriesCount5 == true) &&
-                (Groceries6.GroceriesCount6 == true) && (Groceries7.GroceriesCount7 == true) && (Groceries8.GroceriesCount8 == true) &&
-                (Groceries9.GroceriesCount9 == true))
+                (Groceries9.GroceriesCount9 == false))
                 {
                     GameControlScript.star += 2;
                 }
@@ -131,6 +131,13 @@ public class Timer7 : MonoBehaviour
                 (Groceries3.GroceriesCount3 == false) && (Groceries4.GroceriesCount4 == true) && (Groceries5.GroceriesCount5 == true) &&
                 (Groceries6.GroceriesCount6 == true) && (Groceries7.GroceriesCount7 == true) && (Groceries8.GroceriesCount8 == true) &&
                 (Groceries9.GroceriesCount9 == true))
+                {
+                    GameControlScript.star += 2;
+                }
+                else if ((timerBar1.fillAmount == 0) && (Groceries.GroceriesCount == true) && (Groceries1.GroceriesCount1 ? 1 : 0) + (Groceries2.GroceriesCount2 ? 1 : 0) +
+                (Groceries3.GroceriesCount3 ? 1 : 0) + (Groceries4.GroceriesCount4 ? 1 : 0) + (Groceries5.GroceriesCount5 ? 1 : 0) +
+                (Groceries6.GroceriesCount6 ? 1 : 0) + (Groceries7.GroceriesCount7 ? 1 : 0) + (Groceries8.GroceriesCount8 ? 1 : 0) +
+                (Groceries9.GroceriesCount9 ? 1 : 0) == 8)
                 {
                     GameControlScript.star += 2;
                 }

@@ -43,11 +43,10 @@ public class Timer_CleaningTable : MonoBehaviour
             
             if(timerBar1.fillAmount==0)
             {
-                if(count>=5)
+                if(count<5)
                 {        
                     GameControlScript.health -= 1;
                 }
-                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
             }
             
             if(count>=10)
@@ -64,13 +63,14 @@ public class Timer_CleaningTable : MonoBehaviour
                 if(count>=8)
                 {        
                     GameControlScript.star = GameControlScript.star + 2;
+                    PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                 }
-                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
             }
             
-            if(timerBar1.fillAmount==0  && count>=6)
+            if(timerBar1.fillAmount==0  && count>=6 && count<8)
             {
                     GameControlScript.star = GameControlScript.star + 1;
+                    PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
             }
 
         }

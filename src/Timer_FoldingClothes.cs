@@ -44,17 +44,24 @@ public class Timer_FoldingClothes : MonoBehaviour
                 timerBar1.fillAmount = Time.deltaTime;
             }
             
+            // The first two stars are added once, when the round ends: the bar empties or every
+            // piece is folded (the last check below).
+            bool roundEnds = timerBar1.fillAmount == 0 ||
+                Switch_FlodingClothes.switchObjectCount>=2 && Switch_FlodingClothes_blue.switchObjectCount>=2 &&
+                Switch_FlodingClothes_red.switchObjectCount>=3 && Switch_FlodingClothes_white.switchObjectCount>=2;
+
             if( Switch_FlodingClothes.switchObjectCount>=1 &&    //brown
                 Switch_FlodingClothes_blue.switchObjectCount>=1 &&     //blue
                 Switch_FlodingClothes_red.switchObjectCount>=1 &&     //red
-                Switch_FlodingClothes_white.switchObjectCount>=1 
+                Switch_FlodingClothes_white.switchObjectCount>=1 &&
+                roundEnds
               )
             {   
                 PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                 GameControlScript.star++;
             }
             
-            if(	    Switch_FlodingClothes.switchObjectCount>=1 &&   //brown
+            if(roundEnds && (Switch_FlodingClothes.switchObjectCount>=1 &&   //brown
                     Switch_FlodingClothes_blue.switchObjectCount>=0 &&   //blue
                     Switch_FlodingClothes_red.switchObjectCount>=0 &&   //red 
                     Switch_FlodingClothes_white.switchObjectCount>=1    //white
@@ -64,7 +71,7 @@ public class Timer_FoldingClothes : MonoBehaviour
                 Switch_FlodingClothes.switchObjectCount>=0 &&   //brown
                 Switch_FlodingClothes_blue.switchObjectCount>=1 &&     //blue
                 Switch_FlodingClothes_red.switchObjectCount>=1 &&   //red
-                Switch_FlodingClothes_white.switchObjectCount>=0   //white
+                Switch_FlodingClothes_white.switchObjectCount>=0)   //white
                 
                 )    
             {   

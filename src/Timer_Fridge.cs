@@ -57,15 +57,15 @@ public class Timer_Fridge : MonoBehaviour
                 VeryGood.Play();
                 PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
             }
-            if (Groceries.GroceriesCount == true)
+            if (timerBar1.fillAmount == 0)
             {
-                if (Groceries.GroceriesCount == true)
+                if (Groceries.GroceriesCount == false)
                 {
-                    if (Groceries.GroceriesCount == true)
+                    if (Groceries.GroceriesCount == false)
                     {
-                        if (Groceries.GroceriesCount == true)
+                        if (Groceries.GroceriesCount == false)
                         {
-                            if (Groceries.GroceriesCount == true)
+                            if (Groceries.GroceriesCount == false)
                             {
                                 if ((Groceries.GroceriesCount == false) && (Groceries1.GroceriesCount1 == true) && (Groceries2.GroceriesCount2 == true)
                     && (Groceries3.GroceriesCount3 == true) && (Groceries4.GroceriesCount4 == true) && (Groceries5.GroceriesCount5 == true)

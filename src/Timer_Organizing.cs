@@ -157,7 +157,7 @@ if(gamePaused )
                                 }
            
 
-            if(timerBar1.fillAmount==0 && (drawer.drawerCount==true 
+            else if(timerBar1.fillAmount==0 && (drawer.drawerCount==true 
             || drawer.drawerCount1==false)&& penCase.penBool==true 
                         && penCase.penCaseBool==true 
                         && penCase.pencilBool==true 

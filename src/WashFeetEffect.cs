@@ -31,7 +31,7 @@ public class WashFeetEffect : MonoBehaviour
             Invoke("reveal2", 30);
             isPressed = true;
         }
-        else if (Input.GetMouseButtonUp(0))
+        if (Input.GetMouseButtonUp(0))
         {
             isPressed = false;
         }

@@ -43,6 +43,7 @@ public class mainMenu : MonoBehaviour
                     pos = mainmenu.transform.position;
                     pos.x = 6.000002f;
                     pos.y = -717.0002f;
+                    mainmenu.transform.localPosition = pos;
                     break;
             }
         }

@@ -1,7 +1,9 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class organize : MonoBehaviour
 {
+    private HashSet<GameObject> placed = new HashSet<GameObject>(); // items already counted
     // Start is called before the first frame update
     void Start()
     {
@@ -23,7 +25,7 @@ if (coll.collider.gameObject.tag=="organize" && gameObject.GetComponent<Organize
     if(!coll.collider.GetComponent<OrganizeItem>().dragging)
    {
        coll.collider.gameObject.transform.position=transform.position;
-       timer.count++;
+       if(placed.Add(coll.collider.gameObject)) timer.count++;
    } 
   }
 }

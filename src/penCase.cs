@@ -30,10 +30,9 @@ if (coll.collider.gameObject.tag=="pen case")
     
     if(!coll.collider.GetComponent<OrganizeItem>().dragging)
    {
-      temp1=coll.collider.gameObject.transform.position;
+      temp1=transform.position;
       temp1.y+=10f;
-      transform.position=temp1;
-       coll.collider.gameObject.transform.position=transform.position;
+       coll.collider.gameObject.transform.position=temp1;
 
        penCaseBool=true;
    } 

@@ -40,7 +40,7 @@ if(!lifeButton.IsInteractable()){
 
     if(isLifeReady()){
 
-     lifeButton.interactable=true;
+     lifeButton.interactable=PlayerPrefs.GetInt("count")>1;
 
        return;
     }
@@ -73,6 +73,7 @@ if(!lifeButton.IsInteractable()){
 public void LifeClick()
 {
    
+   lastLife=(ulong)DateTime.Now.Ticks;
    PlayerPrefs.SetString("Life",lastLife.ToString());
 
    PlayerPrefs.SetInt("count",PlayerPrefs.GetInt("count")+1);

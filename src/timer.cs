@@ -75,7 +75,9 @@ public class timer : MonoBehaviour
 
             }
 
-            if (count >= 5) // adds one star to the total if items within the box are equal to or greater than this number.
+            // The first two stars are added once, when the round ends: the bar empties or ten items
+            // end it.
+            if (count >= 5 && (timerBar1.fillAmount == 0 || count >= 10)) // adds one star to the total if items within the box are equal to or greater than this number.
             {
                 // Setting the score to 1 here restarts the saved total; the next two blocks then
                 // add to it.
@@ -87,7 +89,7 @@ public class timer : MonoBehaviour
 
             }
 
-            if (count >= 8) // adds one star to the total if items within the box are equal to or greater than this number.
+            if (count >= 8 && (timerBar1.fillAmount == 0 || count >= 10)) // adds one star to the total if items within the box are equal to or greater than this number.
             {
                 PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                 GameControlScript.star += 1;

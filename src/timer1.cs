@@ -50,14 +50,15 @@ public class timer1 : MonoBehaviour
                 }
 
 
-                if (Switch.switchObjectCount >= 1 && Switch1.switchObjectCount >= 1)
+                // A star for one and for two taps each, added once, when the round ends: the bar
+                // empties or three taps each end it.
+                if (Switch.switchObjectCount >= 1 && Switch1.switchObjectCount >= 1 && (timerBar1.fillAmount == 0 || Switch.switchObjectCount >= 3 && Switch1.switchObjectCount >= 3))
                 {
                     PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                     GameControlScript.star++;
                 }
-                else
                 {
-                    if (Switch.switchObjectCount >= 2 && Switch1.switchObjectCount >= 2)
+                    if (Switch.switchObjectCount >= 2 && Switch1.switchObjectCount >= 2 && (timerBar1.fillAmount == 0 || Switch.switchObjectCount >= 3 && Switch1.switchObjectCount >= 3))
                     {
                         PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                         GameControlScript.star++;

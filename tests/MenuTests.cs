@@ -9,7 +9,7 @@ using Xunit;
 public class MenuTests : EngineTest
 {
     [Fact]
-    public void Start_opens_the_scene_counts_the_start_and_quitting_saves_the_scene()
+    public void Start_opens_the_scene_counts_the_start_and_quitting_saves_the_scene_and_the_time()
     {
         Open("START SCREEN");
         StartButton start = Part<StartButton>();
@@ -24,6 +24,7 @@ public class MenuTests : EngineTest
         EngineHost.Reset();
         Assert.Equal(1, PlayerPrefs.GetInt("count"));
         Assert.Equal("START SCREEN", PlayerPrefs.GetString("START SCREEN"));
+        Assert.True(DateTime.Now.Ticks - long.Parse(PlayerPrefs.GetString("Life")) < TimeSpan.TicksPerMinute);
 
         Part<StartButton1>().ChangeToScene("A");
         Frame();
@@ -77,18 +78,30 @@ public class MenuTests : EngineTest
         first.LifeClick();
         Assert.False(ready[0].IsInteractable());
         Assert.Equal(3, PlayerPrefs.GetInt("count"));
+        ready[1].GetComponent<Realtime_area3>().LifeClick();
+        ready[2].GetComponent<Realtime_area4>().LifeClick();
+        ready[3].GetComponent<Realtime_area5>().LifeClick();
+        Frame();
+        Assert.All(ready, b => Assert.False(b.IsInteractable()));
         Application.Quit();
         EngineHost.Reset();
         Assert.True(DateTime.Now.Ticks - long.Parse(PlayerPrefs.GetString("Life")) < TimeSpan.TicksPerMinute);
     }
 
     [Fact]
-    public void A_first_start_with_nothing_saved_locks_each_area_for_its_whole_wait()
+    public void A_first_start_locks_each_area_for_its_whole_wait_and_after_it()
     {
         Button[] buttons = { AreaButton<realtime>(), AreaButton<Realtime_area3>(), AreaButton<Realtime_area4>(), AreaButton<Realtime_area5>() };
         Frame();
         Assert.All(buttons, b => Assert.False(b.IsInteractable()));
         Assert.All(buttons, b => Assert.StartsWith("0h 0", b.GetComponentInChildren<Text>().text));
+
+        PlayerPrefs.SetInt("count", 1);
+        PlayerPrefs.SetString("Life", ((ulong)DateTime.Now.AddSeconds(-301).Ticks).ToString());
+        Button[] waited = { AreaButton<realtime>(), AreaButton<Realtime_area3>(), AreaButton<Realtime_area4>(), AreaButton<Realtime_area5>() };
+        Frame();
+        Frame();
+        Assert.All(waited, b => Assert.False(b.IsInteractable()));
     }
 
     static readonly Type[] timers = { typeof(timer), typeof(timer1), typeof(Timer2), typeof(Timer3), typeof(Timer4),
@@ -175,6 +188,26 @@ public class MenuTests : EngineTest
         Frame();
         Assert.True(panel.heart3.activeSelf);
         Assert.True(panel.star3.activeSelf);
+
+        GameControlScript.health = 0;
+        Frame();
+        Assert.All(new[] { panel.heart1, panel.heart2, panel.heart3 }, h => Assert.False(h.activeSelf));
+        Assert.Equal(0, Time.timeScale);
+    }
+
+    // No toy is put in the box, so the toy round's own timer also costs a life.
+    [Theory]
+    [InlineData(6, 1, 2)]
+    [InlineData(0, -1, 1)]
+    public void The_couch_panel_scores_a_toy_round_once_when_its_bar_empties(int count, int star, int health)
+    {
+        Timer<timer>();
+        Part<FixingCouch_GC>();
+        FixingCouch_GC.count = count;
+        StartRound();
+        Play(22);
+        Assert.Equal(star, GameControlScript.star);
+        Assert.Equal(health, GameControlScript.health);
     }
 
     [Fact]

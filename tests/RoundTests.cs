@@ -76,6 +76,7 @@ public class RoundTests : EngineTest
 
         Assert.Equal(10, timer.count);
         Assert.True(bar.VeryGood.isPlaying);
+        Assert.Equal(3, GameControlScript.star);
         Assert.Equal(3, PlayerPrefs.GetInt("score"));
         AssertResult(results, 3);
         AssertOpens(() => ((LoadScene_BR)results[6]).ChangeToScene(""), "BedScene");
@@ -122,6 +123,8 @@ public class RoundTests : EngineTest
         Frame();
 
         Assert.Equal(10, Timer2.count);
+        Assert.Equal(3, GameControlScript.star);
+        Assert.Equal(1, PlayerPrefs.GetInt("score"));
         AssertResult(results, 3);
         AssertOpens(() => ((LoadScene_UB)results[6]).ChangeToScene(""), "SELECT AREA");
     }
@@ -174,6 +177,8 @@ public class RoundTests : EngineTest
 
         Assert.Equal(10, Timer4.count);
         Assert.Equal(0, Timer4.timeLeft);
+        Assert.Equal(3, GameControlScript.star);
+        Assert.Equal(1, PlayerPrefs.GetInt("score"));
         AssertResult(results, 0);
         AssertOpens(((reset_LRpickuptrash)results[0]).resetscene, "LivingRoomPickupTrash");
         Assert.False(can);
@@ -242,13 +247,15 @@ public class RoundTests : EngineTest
             blue.SwitchAvatar();
             red.SwitchAvatar();
             white.SwitchAvatar();
+            Frame();
         }
-        Frame();
 
         Assert.Equal(new[] { false, false, true }, new[] { brown.brown, brown.brown1, brown.brown2 }.Select(o => o.activeSelf));
         Assert.True(red.red3.activeSelf);
         Assert.True(white.white2.activeSelf && blue.blue2.activeSelf);
         Assert.True(Timer_FoldingClothes.timeLeftBool);
+        Assert.Equal(3, GameControlScript.star);
+        Assert.Equal(3, PlayerPrefs.GetInt("score"));
         // The third star asks for three folds of every piece; brown, blue and white have two.
         AssertResult(results, 2);
         Assert.True(results[3].gameObject.activeSelf);
@@ -327,7 +334,7 @@ public class RoundTests : EngineTest
         AssertOpens(() => ((LoadScene_Fridge)results[6]).ChangeToScene(""), "SELECT AREA");
     }
 
-    // Rubs the effect with the pointer held down until its germs are gone, then lets the round end.
+    // Rubs the effect with the pointer held down, lets go, then lets its germs go and the round end.
     static List<MonoBehaviour> Rub(Type effectType, Type[] results)
     {
         WashFeetEffect effect = (WashFeetEffect)Part(effectType);
@@ -340,7 +347,12 @@ public class RoundTests : EngineTest
         Play(1);
         Assert.All(GameObject.FindGameObjectsWithTag("mask").Skip(1), m => Assert.Equal(new Vector3(10, 20, 10).ToString(), m.transform.position.ToString()));
         Assert.False(WashFeetEffect.Germreveal);
-        Play(30);
+        EngineHost.PointerUp();
+        Frame();
+        int masks = GameObject.FindGameObjectsWithTag("mask").Length;
+        Play(1);
+        Assert.Equal(masks, GameObject.FindGameObjectsWithTag("mask").Length);
+        Play(29);
 
         Assert.False(effect);
         Assert.Single(GameObject.FindGameObjectsWithTag("mask"));
@@ -393,7 +405,8 @@ public class RoundTests : EngineTest
         Assert.False(laptop.laptopBool);
         Assert.Equal(200, things[4].transform.position.y);
         Drag(things[6], shelf);
-        Assert.True(timer.count > 0);
+        Frame();
+        Assert.Equal(1, timer.count);
         desk.DrawerDestroy();
         Component[] placesFor = { pens, pens, pens, screen, light, bin };
         for (int i = 0; i < 6; i++)
@@ -495,6 +508,8 @@ public class RoundTests : EngineTest
         Play(21);
 
         AssertResult(results, 2);
+        Assert.Equal(2, GameControlScript.star);
+        Assert.Equal(2, PlayerPrefs.GetInt("score"));
     }
 
     [Fact]
@@ -510,19 +525,101 @@ public class RoundTests : EngineTest
         AssertResult(results, 1);
     }
 
-    [Fact]
-    public void A_sock_round_that_runs_out_with_three_pairs_gives_two_stars()
+    [Theory]
+    [InlineData(new[] { 0, 1, 2 }, 2, 1)]
+    [InlineData(new[] { 0, 1, 2, 3 }, 2, 0)]
+    [InlineData(new[] { 1, 3 }, 1, 0)]
+    public void A_sock_round_that_runs_out_gives_two_stars_for_three_or_four_pairs_and_one_for_two(int[] pairs, int stars, int score)
     {
         List<MonoBehaviour> places = SockPlaces();
-        List<sockItem> socks = Row<sockItem>("sock", "sock1", "sock2");
+        List<sockItem> socks = Row<sockItem>(pairs.Select(i => i == 0 ? "sock" : "sock" + i).ToArray());
         List<MonoBehaviour> results = Results(SocksRow);
         StartRound();
-        for (int i = 0; i < 3; i++)
-            Drag(socks[i], places[i]);
+        for (int i = 0; i < pairs.Length; i++)
+            Drag(socks[i], places[pairs[i]]);
         Play(21);
 
+        AssertResult(results, stars);
+        Assert.Equal(score, PlayerPrefs.GetInt("score"));
+    }
+
+    // Trash under the bed, clothes sorted or table trash, put away before the bar empties.
+    public static readonly TheoryData<Type, Type, Type, string, Type[]> CountedRounds = new TheoryData<Type, Type, Type, string, Type[]>
+    {
+        { typeof(Timer2), typeof(TrashCan), typeof(Trash), "trash", UnderTheBedRow },
+        { typeof(Timer6), typeof(colored_basket), typeof(items), "colored_clothes", SortingRow },
+        { typeof(Timer_CleaningTable), typeof(TableTrashCan), typeof(TableTrash), "table trash", CleaningRow },
+    };
+
+    [Theory]
+    [MemberData(nameof(CountedRounds))]
+    public void A_counted_round_that_runs_out_costs_a_life_below_five_and_gives_two_stars_for_eight(Type timerType, Type placeType,
+        Type itemType, string tag, Type[] row)
+    {
+        // The round of eight keeps the life that the round of three lost.
+        foreach ((int put, int stars, int health, int score) in new[] { (3, 0, 2, 0), (8, 2, 2, 1) })
+        {
+            EngineHost.Reset();
+            Timer(timerType);
+            MonoBehaviour place = Box(placeType, 200, 0, size: 100);
+            List<MonoBehaviour> things = Enumerable.Range(0, put).Select(i => Box(itemType, -400 + 40 * i, 200, tag)).ToList();
+            List<MonoBehaviour> results = Results(row);
+            StartRound();
+            foreach (MonoBehaviour thing in things)
+                Drag(thing, place);
+            Play(21);
+
+            AssertResult(results, stars);
+            Assert.Equal(health, GameControlScript.health);
+            Assert.Equal(score, PlayerPrefs.GetInt("score"));
+        }
+    }
+
+    // Nine groceries on their places, all but Groceries5's, or all but the first in the fridge.
+    public static readonly TheoryData<Type, Type[], int> NineGroceries = new TheoryData<Type, Type[], int>
+    {
+        { typeof(Timer7), GroceriesRow, 5 }, { typeof(Timer_Fridge), FridgeRow, 0 },
+    };
+
+    [Theory]
+    [MemberData(nameof(NineGroceries))]
+    public void Nine_groceries_in_place_give_two_stars(Type timerType, Type[] row, int left)
+    {
+        Timer(timerType);
+        List<MonoBehaviour> results = Results(row);
+        List<MonoBehaviour> shelf = shelves.Select((type, i) => Box(type, -400 + 40 * i, 0, size: 30)).ToList();
+        List<items> groceries = Row<items>(shelves.Select(p => p.Name).ToArray());
+        StartRound();
+        for (int i = 0; i < 10; i++)
+            if (i != left)
+                Drag(groceries[i], shelf[i]);
+        Play(21);
+
+        Assert.Equal(2, GameControlScript.star);
         AssertResult(results, 2);
-        Assert.Equal(1, PlayerPrefs.GetInt("score"));
+        Assert.Equal(3, GameControlScript.health);
+    }
+
+    [Fact]
+    public void A_desk_round_with_the_pen_case_filled_and_the_laptop_put_away_gives_two_stars()
+    {
+        Timer<Timer_Organizing>();
+        penCase pens = Box<penCase>(0, 0, size: 40);
+        laptop screen = Box<laptop>(100, 0);
+        List<OrganizeItem> things = Row<OrganizeItem>("pen case", "pen", "pencil", "scissors", "laptop");
+        List<MonoBehaviour> results = Results(OrganizingRow);
+        StartRound();
+        Drag(things[0], pens);
+        Play(1);
+        Assert.Equal(new Vector3(0, 10).ToString(), things[0].transform.position.ToString());
+        Assert.Equal(new Vector3(0, 0).ToString(), pens.transform.position.ToString());
+        for (int i = 1; i < 4; i++)
+            Drag(things[i], pens);
+        Drag(things[4], screen);
+        Play(21);
+
+        Assert.Equal(2, GameControlScript.star);
+        AssertResult(results, 2);
     }
 
     [Fact]
