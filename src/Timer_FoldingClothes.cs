@@ -44,11 +44,13 @@ public class Timer_FoldingClothes : MonoBehaviour
                 timerBar1.fillAmount = Time.deltaTime;
             }
             
+            bool folded = Switch_FlodingClothes.switchObjectCount>=2 &&     //brown
+                Switch_FlodingClothes_blue.switchObjectCount>=2 &&     //blue
+                Switch_FlodingClothes_red.switchObjectCount>=3 &&     //red
+                Switch_FlodingClothes_white.switchObjectCount>=2;     //white
             // The first two stars are added once, when the round ends: the bar empties or every
-            // piece is folded (the last check below).
-            bool roundEnds = timerBar1.fillAmount == 0 ||
-                Switch_FlodingClothes.switchObjectCount>=2 && Switch_FlodingClothes_blue.switchObjectCount>=2 &&
-                Switch_FlodingClothes_red.switchObjectCount>=3 && Switch_FlodingClothes_white.switchObjectCount>=2;
+            // piece is folded.
+            bool roundEnds = timerBar1.fillAmount == 0 || folded;
 
             if( Switch_FlodingClothes.switchObjectCount>=1 &&    //brown
                 Switch_FlodingClothes_blue.switchObjectCount>=1 &&     //blue
@@ -79,10 +81,7 @@ public class Timer_FoldingClothes : MonoBehaviour
                 GameControlScript.star++;
             }
             
-            if(Switch_FlodingClothes.switchObjectCount>=2 &&  
-                Switch_FlodingClothes_blue.switchObjectCount>=2 &&     //blue
-                Switch_FlodingClothes_red.switchObjectCount>=3 &&  
-                Switch_FlodingClothes_white.switchObjectCount>=2 )
+            if(folded)
             {   
                 GameControlScript.star++;
                 timeLeft = 0;

@@ -52,13 +52,14 @@ public class timer1 : MonoBehaviour
 
                 // A star for one and for two taps each, added once, when the round ends: the bar
                 // empties or three taps each end it.
-                if (Switch.switchObjectCount >= 1 && Switch1.switchObjectCount >= 1 && (timerBar1.fillAmount == 0 || Switch.switchObjectCount >= 3 && Switch1.switchObjectCount >= 3))
+                bool roundEnds = timerBar1.fillAmount == 0 || Switch.switchObjectCount >= 3 && Switch1.switchObjectCount >= 3;
+                if (Switch.switchObjectCount >= 1 && Switch1.switchObjectCount >= 1 && roundEnds)
                 {
                     PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                     GameControlScript.star++;
                 }
                 {
-                    if (Switch.switchObjectCount >= 2 && Switch1.switchObjectCount >= 2 && (timerBar1.fillAmount == 0 || Switch.switchObjectCount >= 3 && Switch1.switchObjectCount >= 3))
+                    if (Switch.switchObjectCount >= 2 && Switch1.switchObjectCount >= 2 && roundEnds)
                     {
                         PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
                         GameControlScript.star++;

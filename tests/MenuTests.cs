@@ -57,19 +57,25 @@ public class MenuTests : EngineTest
         return area.GetComponent<Button>();
     }
 
+    // The four areas' buttons: realtime's, then Realtime_area3's, 4's and 5's.
+    static Button[] AreaButtons()
+    {
+        return new[] { AreaButton<realtime>(), AreaButton<Realtime_area3>(), AreaButton<Realtime_area4>(), AreaButton<Realtime_area5>() };
+    }
+
     [Fact]
     public void An_area_stays_locked_until_its_wait_has_passed_since_the_saved_life()
     {
         PlayerPrefs.SetInt("count", 2);
         PlayerPrefs.SetString("Life", ((ulong)DateTime.Now.AddSeconds(-10.3).Ticks).ToString());
-        Button[] buttons = { AreaButton<realtime>(), AreaButton<Realtime_area3>(), AreaButton<Realtime_area4>(), AreaButton<Realtime_area5>() };
+        Button[] buttons = AreaButtons();
         Frame();
         Assert.All(buttons, b => Assert.False(b.IsInteractable()));
         Assert.Equal(new[] { "0h 01m 30s ", "0h 01m 50s ", "0h 02m 50s ", "0h 04m 50s " },
             buttons.Select(b => b.GetComponentInChildren<Text>().text));
 
         PlayerPrefs.SetString("Life", ((ulong)DateTime.Now.AddSeconds(-301).Ticks).ToString());
-        Button[] ready = { AreaButton<realtime>(), AreaButton<Realtime_area3>(), AreaButton<Realtime_area4>(), AreaButton<Realtime_area5>() };
+        Button[] ready = AreaButtons();
         Frame();
         Assert.All(ready, b => Assert.True(b.IsInteractable()));
         Assert.All(ready, b => Assert.Equal("", b.GetComponentInChildren<Text>().text));
@@ -91,14 +97,14 @@ public class MenuTests : EngineTest
     [Fact]
     public void A_first_start_locks_each_area_for_its_whole_wait_and_after_it()
     {
-        Button[] buttons = { AreaButton<realtime>(), AreaButton<Realtime_area3>(), AreaButton<Realtime_area4>(), AreaButton<Realtime_area5>() };
+        Button[] buttons = AreaButtons();
         Frame();
         Assert.All(buttons, b => Assert.False(b.IsInteractable()));
         Assert.All(buttons, b => Assert.StartsWith("0h 0", b.GetComponentInChildren<Text>().text));
 
         PlayerPrefs.SetInt("count", 1);
         PlayerPrefs.SetString("Life", ((ulong)DateTime.Now.AddSeconds(-301).Ticks).ToString());
-        Button[] waited = { AreaButton<realtime>(), AreaButton<Realtime_area3>(), AreaButton<Realtime_area4>(), AreaButton<Realtime_area5>() };
+        Button[] waited = AreaButtons();
         Frame();
         Frame();
         Assert.All(waited, b => Assert.False(b.IsInteractable()));

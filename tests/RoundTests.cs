@@ -265,8 +265,9 @@ public class RoundTests : EngineTest
     static readonly Type[] shelves = { typeof(Groceries), typeof(Groceries1), typeof(Groceries2), typeof(Groceries3), typeof(Groceries4),
         typeof(Groceries5), typeof(Groceries6), typeof(Groceries7), typeof(Groceries8), typeof(Groceries9) };
 
-    // Each grocery dropped on its place, after one dropped on the wrong place has gone back.
-    static void PutGroceriesAway()
+    // Each grocery but the one at index left dropped on its place, after one dropped on the wrong
+    // place has gone back.
+    static void PutGroceriesAway(int left = -1)
     {
         List<MonoBehaviour> shelf = shelves.Select((type, i) => Box(type, -400 + 40 * i, 0, size: 30)).ToList();
         List<items> groceries = Row<items>(shelves.Select(p => p.Name).Append("Groceries1").ToArray());
@@ -275,7 +276,8 @@ public class RoundTests : EngineTest
         Assert.False(Groceries.GroceriesCount);
         Assert.Equal(200, groceries[10].transform.position.y);
         for (int i = 0; i < 10; i++)
-            Drag(groceries[i], shelf[i]);
+            if (i != left)
+                Drag(groceries[i], shelf[i]);
         Frame();
     }
 
@@ -587,12 +589,7 @@ public class RoundTests : EngineTest
     {
         Timer(timerType);
         List<MonoBehaviour> results = Results(row);
-        List<MonoBehaviour> shelf = shelves.Select((type, i) => Box(type, -400 + 40 * i, 0, size: 30)).ToList();
-        List<items> groceries = Row<items>(shelves.Select(p => p.Name).ToArray());
-        StartRound();
-        for (int i = 0; i < 10; i++)
-            if (i != left)
-                Drag(groceries[i], shelf[i]);
+        PutGroceriesAway(left);
         Play(21);
 
         Assert.Equal(2, GameControlScript.star);
