@@ -46,9 +46,9 @@ if(!lifeButton.IsInteractable()){
 
      ulong timePassed =((ulong)DateTime.Now.Ticks - lastLife);
 
-     ulong doubled = timePassed /10000;
+     ulong msPassed = timePassed /TimeSpan.TicksPerMillisecond;
 
-     float timeLeft=(msToWait - doubled)/1000;
+     float timeLeft=(msToWait - msPassed)/1000;
 
       
 
@@ -84,9 +84,9 @@ public bool isLifeReady()
 {
     ulong timePassed =((ulong)DateTime.Now.Ticks - lastLife);
 
-      ulong doubled = timePassed /10000;
+      ulong msPassed = timePassed /TimeSpan.TicksPerMillisecond;
 
-      float timeLeft=(msToWait - doubled)/1000;
+      float timeLeft=(msToWait - msPassed)/1000;
 
       
 

@@ -40,8 +40,8 @@ public class Realtime_area5 : MonoBehaviour
             }
 
             ulong diff = ((ulong)System.DateTime.Now.Ticks) - lastLife;//calculating time passed
-            ulong m = diff / System.TimeSpan.TicksPerMillisecond;
-            float secondLeft= (float)(msToWait - m) / 1000.0f;
+            ulong msPassed = diff / System.TimeSpan.TicksPerMillisecond;
+            float secondLeft= (msToWait - msPassed) / 1000.0f;
          
             string label = string.Empty;
             label+=((int)secondLeft / 3600).ToString() + "h ";//timer in string in terms of hours
@@ -67,8 +67,8 @@ public class Realtime_area5 : MonoBehaviour
     public bool isLifeReady()
     {
         ulong diff = ((ulong)System.DateTime.Now.Ticks) - lastLife;
-        ulong m = diff / System.TimeSpan.TicksPerMillisecond;
-        float secondLeft = (float)(msToWait - m) / 1000.0f;
+        ulong msPassed = diff / System.TimeSpan.TicksPerMillisecond;
+        float secondLeft = (msToWait - msPassed) / 1000.0f;
      
 
         if( secondLeft<0)

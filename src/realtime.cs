@@ -48,9 +48,9 @@ if(!lifeButton.IsInteractable()){
      
      ulong timePassed =((ulong)DateTime.Now.Ticks - lastLife);
 
-     ulong doubled = timePassed /10000;
+     ulong msPassed = timePassed /TimeSpan.TicksPerMillisecond;
 
-     float timeLeft =(msToWait - (float)doubled)/1000;
+     float timeLeft =(msToWait - msPassed)/1000;
 
       
 
@@ -86,9 +86,9 @@ public bool isLifeReady()
 {
      ulong timePassed =((ulong)DateTime.Now.Ticks - lastLife);
 
-      ulong doubled = timePassed /10000;
+      ulong msPassed = timePassed /TimeSpan.TicksPerMillisecond;
 
-      float timeLeft =(msToWait - doubled)/1000;
+      float timeLeft =(msToWait - msPassed)/1000;
 
       if(timeLeft<0f)
       {
