@@ -6,7 +6,7 @@ using System.Linq;
 public class sock : MonoBehaviour
 {
     public static bool sockCount = false;
-    private string[] HardSurfaceTags = new string[] { "sock","Sock" };
+    private string[] sockTags = new string[] { "sock","Sock" };
 
     void Start()
     {
@@ -23,7 +23,7 @@ public class sock : MonoBehaviour
 
     void OnCollisionStay2D(Collision2D coll)
     {
-        if (HardSurfaceTags.Contains(coll.gameObject.tag))
+        if (sockTags.Contains(coll.gameObject.tag))
         {
             coll.collider.GetComponent<sockItem>().collision = true;
             if (coll.collider.GetComponent<sockItem>().dragging == false)

@@ -6,7 +6,7 @@ using System.Linq;
 public class sock1 : MonoBehaviour
 {
     public static bool sockCount1 = false;
-    private string[] HardSurfaceTags1 = new string[] { "sock1","Sock1" };
+    private string[] sockTags = new string[] { "sock1","Sock1" };
 
     void Start()
     {
@@ -21,7 +21,7 @@ public class sock1 : MonoBehaviour
 
     void OnCollisionStay2D(Collision2D coll)
     {
-        if (HardSurfaceTags1.Contains(coll.gameObject.tag))
+        if (sockTags.Contains(coll.gameObject.tag))
         {
             coll.collider.GetComponent<sockItem>().collision = true;
             if (coll.collider.GetComponent<sockItem>().dragging == false)

@@ -6,7 +6,7 @@ using System.Linq;
 public class sock4 : MonoBehaviour
 {
     public static bool sockCount4 = false;
-    private string[] HardSurfaceTags1 = new string[] { "sock4","Sock4" };
+    private string[] sockTags = new string[] { "sock4","Sock4" };
 
     void Start()
     {
@@ -23,7 +23,7 @@ public class sock4 : MonoBehaviour
 
     void OnCollisionStay2D(Collision2D coll)
     {
-        if (HardSurfaceTags1.Contains(coll.gameObject.tag))
+        if (sockTags.Contains(coll.gameObject.tag))
         {
             coll.collider.GetComponent<sockItem>().collision = true;
             if (coll.collider.GetComponent<sockItem>().dragging == false)
